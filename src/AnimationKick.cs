@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class AnimationKick : MonoBehaviour {
+
+	public void Kick()
+	{
+		GetComponent<Animation>().Play();
+	}
+}

@@ -1,0 +1,76 @@
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The stand-in engine's state is static, as Unity's is, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>The host's part in a test: a fresh scene, wired objects, frames and messages.</summary>
+public abstract class Scene
+{
+	protected Scene()
+	{
+		Application.LoadLevel("test");
+		PlayerPrefs.DeleteAll();
+		Time.timeScale = 1;
+		Application.quitRequested = false;
+	}
+
+	/// <summary>A new object holding the script, with its empty public fields wired as a scene wires them.</summary>
+	protected static T Add<T>(string name = "script") where T : Component, new()
+	{
+		var go = new GameObject(name);
+		var script = go.AddComponent<T>();
+		go.AddComponent<AudioSource>();
+		Wire(script);
+		return script;
+	}
+
+	/// <summary>
+	/// Each empty field gets an object named as the field, with a body, collider, sound, animation and
+	/// particle system; texture and material fields get one named as the field.
+	/// </summary>
+	protected static void Wire(object script)
+	{
+		foreach (var field in script.GetType().GetFields())
+		{
+			var type = field.FieldType;
+			if (field.GetValue(script) != null) continue;
+			if (type == typeof(Texture)) field.SetValue(script, new Texture { name = field.Name });
+			if (type == typeof(Material)) field.SetValue(script, new Material { name = field.Name });
+			if (type != typeof(GameObject) && !type.IsSubclassOf(typeof(Component))) continue;
+			var go = new GameObject(field.Name);
+			go.AddComponent<Rigidbody>();
+			go.AddComponent<Collider>();
+			go.AddComponent<AudioSource>();
+			go.AddComponent<Animation>();
+			go.AddComponent<ParticleSystem>();
+			if (type == typeof(Text)) go.AddComponent<Text>();
+			field.SetValue(script, type == typeof(GameObject) ? go
+				: typeof(GameObject).GetMethod("GetComponent").MakeGenericMethod(type).Invoke(go, null));
+		}
+	}
+
+	protected static Rigidbody Body(string name, float x, float y, float z)
+	{
+		var body = new GameObject(name);
+		body.AddComponent<Collider>();
+		body.AddComponent<AudioSource>();
+		body.transform.position = new Vector3(x, y, z);
+		return body.AddComponent<Rigidbody>();
+	}
+
+	protected static void Run(float seconds)
+	{
+		for (float played = 0; played < seconds; played += 1f / 30) PlayerLoop.Frame(1f / 30);
+	}
+
+	protected static void Frame() => PlayerLoop.Frame(1f / 30);
+
+	protected static bool Playing(Component holder) => holder.GetComponent<AudioSource>().isPlaying;
+
+	protected static void Touch(Component script, Component other, string message = "OnCollisionEnter") =>
+		script.gameObject.SendMessage(message, message == "OnCollisionEnter"
+			? new Collision(other.GetComponent<Collider>()) : other.GetComponent<Collider>());
+}

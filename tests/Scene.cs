@@ -68,7 +68,8 @@ public abstract class Scene
 
 	protected static void Frame() => PlayerLoop.Frame(1f / 30);
 
-	protected static bool Playing(Component holder) => holder.GetComponent<AudioSource>().isPlaying;
+	protected static bool Playing(Object holder) =>
+		(holder as GameObject ?? ((Component)holder).gameObject).GetComponent<AudioSource>().isPlaying;
 
 	protected static void Touch(Component script, Component other, string message = "OnCollisionEnter") =>
 		script.gameObject.SendMessage(message, message == "OnCollisionEnter"

@@ -68,6 +68,9 @@ public abstract class Scene
 
 	protected static void Frame() => PlayerLoop.Frame(1f / 30);
 
+	protected static void Near(Vector3 expected, Vector3 actual) =>
+		Assert.True(Vector3.Distance(expected, actual) < 1e-4f, $"expected {expected}, got {actual}");
+
 	protected static bool Playing(Object holder) =>
 		(holder as GameObject ?? ((Component)holder).gameObject).GetComponent<AudioSource>().isPlaying;
 

@@ -174,7 +174,7 @@ public class PlayerTests : Scene
 	public void JumperStaysDownWhenTheBallIsTooLowOrTooFarAside()
 	{
 		var jumper = Computer<e>("inter", 0, 2);
-		var ball = Body("top", 1, 7, 0);
+		var ball = Body("top", 1, 7.5f, 0);
 		jumper.ball = ball.transform;
 		Frame();
 		ball.position = new Vector3(4, 9, 0);

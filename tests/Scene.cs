@@ -1,4 +1,3 @@
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -17,23 +16,17 @@ public abstract class Scene
 		Application.quitRequested = false;
 	}
 
-	/// <summary>A new object holding the script, with its empty public fields wired as a scene wires them.</summary>
+	/// <summary>
+	/// A new object holding the script and a sound. Each empty field of the script is wired as a scene
+	/// wires it: an object named as the field, with a body, collider, sound, animation and particle
+	/// system, or a texture or material named as the field.
+	/// </summary>
 	protected static T Add<T>(string name = "script") where T : Component, new()
 	{
-		var go = new GameObject(name);
-		var script = go.AddComponent<T>();
-		go.AddComponent<AudioSource>();
-		Wire(script);
-		return script;
-	}
-
-	/// <summary>
-	/// Each empty field gets an object named as the field, with a body, collider, sound, animation and
-	/// particle system; texture and material fields get one named as the field.
-	/// </summary>
-	protected static void Wire(object script)
-	{
-		foreach (var field in script.GetType().GetFields())
+		var holder = new GameObject(name);
+		var script = holder.AddComponent<T>();
+		holder.AddComponent<AudioSource>();
+		foreach (var field in typeof(T).GetFields())
 		{
 			var type = field.FieldType;
 			if (field.GetValue(script) != null) continue;
@@ -50,13 +43,13 @@ public abstract class Scene
 			field.SetValue(script, type == typeof(GameObject) ? go
 				: typeof(GameObject).GetMethod("GetComponent").MakeGenericMethod(type).Invoke(go, null));
 		}
+		return script;
 	}
 
 	protected static Rigidbody Body(string name, float x, float y, float z)
 	{
 		var body = new GameObject(name);
 		body.AddComponent<Collider>();
-		body.AddComponent<AudioSource>();
 		body.transform.position = new Vector3(x, y, z);
 		return body.AddComponent<Rigidbody>();
 	}

@@ -19,7 +19,7 @@ namespace UnityEngine
 
 		public static Vector3 up => new Vector3(0, 1, 0);
 
-		public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
+		internal float magnitude => MathF.Sqrt(x * x + y * y + z * z);
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 
@@ -54,7 +54,7 @@ namespace UnityEngine
 			this.w = w;
 		}
 
-		public static Quaternion identity => new Quaternion(0, 0, 0, 1);
+		internal static Quaternion identity => new Quaternion(0, 0, 0, 1);
 
 		/// <summary>Rotates the vector: v + 2w(u x v) + u x 2(u x v), with u the vector part.</summary>
 		public static Vector3 operator *(Quaternion rotation, Vector3 point)

@@ -57,7 +57,7 @@ namespace UnityEngine
 
 		public static float deltaTime { get; internal set; }
 
-		public static float time { get; internal set; }
+		internal static float time;
 
 		public static float timeSinceLevelLoad { get; internal set; }
 	}

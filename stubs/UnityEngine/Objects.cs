@@ -120,7 +120,7 @@ namespace UnityEngine
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
 
-		public Vector3 up => rotation * new Vector3(0, 1, 0);
+		public Vector3 up => rotation * Vector3.up;
 
 		public Vector3 right => rotation * new Vector3(1, 0, 0);
 

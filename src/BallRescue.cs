@@ -13,8 +13,7 @@ public class BallRescue : MonoBehaviour {
 	public void OnTriggerEnter (Collider col)
 	{
 		if (col.gameObject.name == "top") {
-			// Each entry starts its own timer; the exit resets the flag, but a timer that is
-			// already running still sets it later.
+			// Each entry starts its own timer; the exit resets the flag and stops the timer.
 			StartCoroutine(Wait());
 			sayi=1;
 		}
@@ -25,6 +24,7 @@ public class BallRescue : MonoBehaviour {
 		if (col.gameObject.name == "top")
 		{TopKosede = false; 
 			sayi = 0;
+			StopAllCoroutines();
 		}
 	}
 

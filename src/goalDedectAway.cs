@@ -39,9 +39,8 @@ public class goalDedectAway : MonoBehaviour
 	/// is ignored.
 	/// </summary>
 	public virtual void  OnTriggerEnter ( Collider col   ){
-		// Each entry starts another Wait coroutine, so a ball re-entering before the reset runs
-		// the reset sequence twice.
-		if (col.gameObject.name == "top")
+		// A goal already being reset is not counted again, so only one Wait runs at a time.
+		if (col.gameObject.name == "top" && !isGoal)
 		{
 			isGoal = true;
 			AddScore(1);

@@ -41,9 +41,8 @@ public class goalDedectHome : MonoBehaviour
 	/// Only an object named exactly "top" counts as a goal for this side.
 	/// </summary>
 	public virtual void  OnTriggerEnter ( Collider col   ){
-		// Each entry starts another Wait coroutine, so a second entry before the reset runs the
-		// reset sequence twice.
-		if (col.gameObject.name == "top")
+		// A goal already being reset is not counted again, so only one Wait runs at a time.
+		if (col.gameObject.name == "top" && !isGoal)
 		{
 			isGoal = true;
 			AddScore(1);

@@ -29,7 +29,7 @@ public class kalefoul : MonoBehaviour
         if (col.gameObject.name == "Player3") no3 = 1;
         // Each flag is 0 or 1, so the sum reaches 3 only with all three inside.
         noToplam = no1 + no2 + no3;
-        // Each entry that makes the sum 3 starts a new wait; an earlier wait is not stopped.
+        // Each entry that makes the sum 3 starts a new wait; leaving stops the pending one.
         if (noToplam == 3) StartCoroutine(Wait());
     }
 
@@ -39,6 +39,7 @@ public class kalefoul : MonoBehaviour
         if (col.gameObject.name == "Player2") no2 = 0;
         if (col.gameObject.name == "Player3") no3 = 0;
         noToplam = no1 + no2 + no3;
+        if (noToplam != 3) StopAllCoroutines();
     }
 
     public virtual IEnumerator Wait()
@@ -51,8 +52,7 @@ public class kalefoul : MonoBehaviour
 
     public virtual void Update()
     {
-        // Clears the foul whenever someone has left, even if a pending wait later sets it true
-        // again.
+        // Clears the foul whenever someone has left.
         if (noToplam != 3) foul = false;
         if (!foul) duvar.position = Vector3.MoveTowards(duvar.position, new Vector3(28.3f, -7f, 0f), 10 * Time.deltaTime);
         if (foul)

@@ -55,6 +55,8 @@ public class startGameTurnuva : MonoBehaviour
         maxCoins = Coins + 29;
         minCoins = Coins + 9;
         champCoins = Coins + 199;
+        // A match that starts with the tournament already won pays no champion reward.
+        if (PlayerPrefs.GetInt("CurrentLevel") == 15) champCoins = Coins - 1;
         gameObject.GetComponent<AudioSource>().Play();
         player1.isKinematic = true;
         player2.isKinematic = true;

@@ -115,7 +115,7 @@ public class turnuvaKontrol : MonoBehaviour
 
     public virtual void Listup()
     {
-        if (listNo <= 15) listNo = listNo + 1;
+        if (listNo < 14) listNo = listNo + 1;
         else listNo = 1;
         PlayerPrefs.SetInt("CurrentLevel", listNo);
     }

@@ -90,9 +90,13 @@ public class FieldTests : Scene
 		var (foul, players) = GoalArea();
 		Run(5);
 		Touch(foul, players[0], "OnTriggerExit");
-		Run(6);
+		Run(1);
+		Touch(foul, players[0], "OnTriggerEnter");
+		Run(5);
 		Assert.Equal((false, -7f), (foul.foul, foul.duvar.position.y));
 		Assert.False(Playing(foul.buzzer));
+		Run(5);
+		Assert.True(foul.foul);
 	}
 
 	[Fact]

@@ -20,6 +20,10 @@ public class GoalTests : Scene
 		Assert.True(goal.player1.isKinematic && goal.rakip3.isKinematic && Playing(goal.CrowdSound));
 		Assert.Equal(0.01f, ball.GetComponent<Collider>().material.bounciness);
 		Assert.Equal(-1f / 3, goal.player1.position.x, 3);
+		Run(1);
+		Touch(goal, ball, "OnTriggerEnter");
+		Frame();
+		Assert.Equal("1", goal.scoreText.text);
 
 		Run(4.1f);
 		Assert.Equal(new Vector3(-3, 12, 0), ball.position);
@@ -30,6 +34,7 @@ public class GoalTests : Scene
 		Assert.True(Playing(goal.whistlleSound));
 		Assert.Equal((5, 0.9f), (ball.velocity.y, ball.GetComponent<Collider>().material.bounciness));
 
+		Touch(away, ball, "OnTriggerEnter");
 		Touch(away, ball, "OnTriggerEnter");
 		Frame();
 		Assert.Equal(("1", 1), (away.scoreText.text, PlayerPrefs.GetInt("rakipScore")));

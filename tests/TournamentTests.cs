@@ -14,6 +14,10 @@ public class TournamentTests : Scene
 		Assert.Equal(("manu", "Man Reds"), (menu.jersey.mainTexture.name, menu.rakipText.text));
 		menu.Listup();
 		Assert.Equal(4, PlayerPrefs.GetInt("CurrentLevel"));
+		for (var level = 5; level <= 14; level++) menu.Listup();
+		Assert.Equal(14, PlayerPrefs.GetInt("CurrentLevel"));
+		menu.Listup();
+		Assert.Equal(1, PlayerPrefs.GetInt("CurrentLevel"));
 	}
 
 	[Fact]
@@ -90,6 +94,11 @@ public class TournamentTests : Scene
 		Match(0, 0);
 		Run(1);
 		progress.Listup();
+		Run(8);
+		Assert.Equal(300, PlayerPrefs.GetInt("Coin"));
+		Application.LoadLevel("gameTurnuva");
+		Add<turnuvaKontrolGame>();
+		Add<startGameTurnuva>();
 		Run(8);
 		Assert.Equal(300, PlayerPrefs.GetInt("Coin"));
 	}

@@ -40,6 +40,11 @@ namespace UnityEngine
 				routines.Add((routine, Time.time + (routine.Current is WaitForSeconds wait ? wait.seconds : 0)));
 		}
 
+		public void StopAllCoroutines()
+		{
+			routines.Clear();
+		}
+
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
 		{
 			StartCoroutine(Repeat(methodName, time, repeatRate));

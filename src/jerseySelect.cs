@@ -30,7 +30,7 @@ public class jerseySelect : MonoBehaviour
     {
         // PlayerPrefs.GetInt returns 0 for a missing key, so a first run starts on index 0, the
         // "Int Mln" kit.
-        jno = Convert.ToInt32(PlayerPrefs.GetInt("jno"));
+        jno = PlayerPrefs.GetInt("jno");
     }
 
     public virtual void JnoChange()

@@ -43,7 +43,7 @@ public class jerseySelect1 : MonoBehaviour
     {
         // A missing "jno1" key reads as 0, which is always unlocked, so the first display needs no
         // skip.
-        jno = Convert.ToInt32(PlayerPrefs.GetInt("jno1"));
+        jno = PlayerPrefs.GetInt("jno1");
     }
 
     public virtual void JnoChange()
@@ -59,19 +59,19 @@ public class jerseySelect1 : MonoBehaviour
     {
         // The unlock flags are re-read every frame so a purchase made elsewhere shows up without
         // reloading the scene.
-        isPayed2 = Convert.ToInt32(PlayerPrefs.GetInt("isPayed2"));
-        isPayed3 = Convert.ToInt32(PlayerPrefs.GetInt("isPayed3"));
-        isPayed4 = Convert.ToInt32(PlayerPrefs.GetInt("isPayed4"));
-        isPayed5 = Convert.ToInt32(PlayerPrefs.GetInt("isPayed5"));
-        isPayed6 = Convert.ToInt32(PlayerPrefs.GetInt("isPayed6"));
-        isPayed7 = Convert.ToInt32(PlayerPrefs.GetInt("isPayed7"));
-        isPayed8 = Convert.ToInt32(PlayerPrefs.GetInt("isPayed8"));
-        isPayed9 = Convert.ToInt32(PlayerPrefs.GetInt("isPayed9"));
-        isPayed10 = Convert.ToInt32(PlayerPrefs.GetInt("isPayed10"));
-        isPayed11 = Convert.ToInt32(PlayerPrefs.GetInt("isPayed11"));
-        isPayed12 = Convert.ToInt32(PlayerPrefs.GetInt("isPayed12"));
-        isPayed13 = Convert.ToInt32(PlayerPrefs.GetInt("isPayed13"));
-        isPayed14 = Convert.ToInt32(PlayerPrefs.GetInt("isPayed14"));
+        isPayed2 = PlayerPrefs.GetInt("isPayed2");
+        isPayed3 = PlayerPrefs.GetInt("isPayed3");
+        isPayed4 = PlayerPrefs.GetInt("isPayed4");
+        isPayed5 = PlayerPrefs.GetInt("isPayed5");
+        isPayed6 = PlayerPrefs.GetInt("isPayed6");
+        isPayed7 = PlayerPrefs.GetInt("isPayed7");
+        isPayed8 = PlayerPrefs.GetInt("isPayed8");
+        isPayed9 = PlayerPrefs.GetInt("isPayed9");
+        isPayed10 = PlayerPrefs.GetInt("isPayed10");
+        isPayed11 = PlayerPrefs.GetInt("isPayed11");
+        isPayed12 = PlayerPrefs.GetInt("isPayed12");
+        isPayed13 = PlayerPrefs.GetInt("isPayed13");
+        isPayed14 = PlayerPrefs.GetInt("isPayed14");
         // A locked index advances jno by one per frame until an unlocked kit is reached; for
         // example with 2 and 3 locked, index 2 shows index 4 two frames later. Index 13 wraps to
         // 0, which is always unlocked, so the walk always ends. The skipped-to index is not saved.

@@ -12,7 +12,7 @@ public class ratetThisApp : MonoBehaviour
 
     public virtual void Start()
     {
-        count = Convert.ToInt32(PlayerPrefs.GetInt("count"));
+        count = PlayerPrefs.GetInt("count");
         count++;
         PlayerPrefs.SetInt("count", count);
     }

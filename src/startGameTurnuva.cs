@@ -49,7 +49,7 @@ public class startGameTurnuva : MonoBehaviour
         whistleIsPlayed = false;
         winText.SetActive(false);
         matchTimerText.enabled = false;
-        Coins = Convert.ToInt32(PlayerPrefs.GetInt("Coin"));
+        Coins = PlayerPrefs.GetInt("Coin");
         // Coin ceilings are fixed from the saved total at start: a win can add up to 30, a draw
         // 10, and the tournament win 200. For 100 saved coins, a win stops after 130.
         maxCoins = Coins + 29;
@@ -74,7 +74,7 @@ public class startGameTurnuva : MonoBehaviour
         // Coins are saved every frame, so the amount grows while the reward ticks up one coin per
         // frame.
         PlayerPrefs.SetInt("Coin", Coins);
-        listNo = Convert.ToInt32(PlayerPrefs.GetInt("listNo"));
+        listNo = PlayerPrefs.GetInt("listNo");
         // listNo 15 is written by turnuvaKontrolGame when the last level is reached; the champion
         // reward ticks in every frame until the ceiling.
         if (listNo == 15 && Coins <= champCoins)
@@ -89,8 +89,8 @@ public class startGameTurnuva : MonoBehaviour
         timer = (int)(4 - Time.timeSinceLevelLoad / 1.5f);
         timeText.text = "" + timer;
         if (timer < 1) timeText.enabled = false;
-        playerScore = Convert.ToInt32(PlayerPrefs.GetInt("playerScore"));
-        rakipScore = Convert.ToInt32(PlayerPrefs.GetInt("rakipScore"));
+        playerScore = PlayerPrefs.GetInt("playerScore");
+        rakipScore = PlayerPrefs.GetInt("rakipScore");
         // Once the match ends this block runs every frame: the result canvas stays up, coins keep
         // ticking to the ceiling, and the whistle plays only once.
         if (Time.timeSinceLevelLoad / 1.5f > 93)

@@ -30,8 +30,8 @@ public class turnuvaKontrol : MonoBehaviour
 
     public virtual void Start()
     {
-        highScore = Convert.ToInt32(PlayerPrefs.GetInt("HighScore"));
-        listNo = Convert.ToInt32(PlayerPrefs.GetInt("CurrentLevel"));
+        highScore = PlayerPrefs.GetInt("HighScore");
+        listNo = PlayerPrefs.GetInt("CurrentLevel");
         // The best level is raised to the current one and saved before any display.
         if (listNo > highScore)
             highScore = listNo;

@@ -21,12 +21,12 @@ public class turnuvaKontrolGame : MonoBehaviour
 
     public virtual void Start()
     {
-        highScore = Convert.ToInt32(PlayerPrefs.GetInt("HighScore"));
-        listNo = Convert.ToInt32(PlayerPrefs.GetInt("CurrentLevel"));
+        highScore = PlayerPrefs.GetInt("HighScore");
+        listNo = PlayerPrefs.GetInt("CurrentLevel");
         if (listNo > highScore)
             highScore = listNo;
         PlayerPrefs.SetInt("HighScore", highScore);
-        Coins = Convert.ToInt32(PlayerPrefs.GetInt("Coin"));
+        Coins = PlayerPrefs.GetInt("Coin");
         maxCoins = Coins + 199;
         currentLevelText.text = "Current : Level " + listNo;
         highScoreText.text = "Best : Level " + highScore;

@@ -32,8 +32,7 @@ public class RakipAI : MonoBehaviour {
 	public float leanfactor;
 
 	public void Start () {
-		SkinnedMeshRenderer mesh = null;		
-		mesh=rakipF.GetComponent<SkinnedMeshRenderer> ();
+		SkinnedMeshRenderer mesh = rakipF.GetComponent<SkinnedMeshRenderer> ();
 
 		// Lower leanfactor magnitude leans harder: distx 6 gives Massx -1.2 with -5 but about
 		// -0.67 with -9.

@@ -30,8 +30,7 @@ public class e : MonoBehaviour {
 	// Use this for initialization
 	public void Start () {
 		jumped = false;
-		SkinnedMeshRenderer mesh = null;		
-		mesh=rakipF.GetComponent<SkinnedMeshRenderer> ();
+		SkinnedMeshRenderer mesh = rakipF.GetComponent<SkinnedMeshRenderer> ();
 
 		// Kit texture name sets the jump period in seconds; an unmatched name leaves frekans at
 		// its Inspector value.

@@ -121,8 +121,4 @@ public class jerseySelect : MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public jerseySelect() : base()
-    {
-    }
 }

@@ -237,8 +237,4 @@ public class jerseySelect1 : MonoBehaviour
     public virtual void Main()
     {
     }
-
-    public jerseySelect1() : base()
-    {
-    }
 }

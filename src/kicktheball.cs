@@ -27,15 +27,11 @@ public class kicktheball : MonoBehaviour
     {
         if (col.gameObject.name == "top" && animplay == true)
         {
-            // Zeroes each quaternion component in turn so the ball's local axes line up with world
-            // axes before the forces below are applied.
+            // Zeroes the quaternion's x, y and z so the ball's local axes line up with world axes
+            // before the forces below are applied.
             Quaternion rotation = ball.rotation;
             rotation.x = 0;
-            ball.rotation = rotation;
-            rotation = ball.rotation;
             rotation.y = 0;
-            ball.rotation = rotation;
-            rotation = ball.rotation;
             rotation.z = 0;
             ball.rotation = rotation;
             ball.GetComponent<Rigidbody>().AddForce(ball.GetComponent<Rigidbody>().transform.up * 10000);

@@ -232,8 +232,8 @@ public class jerseyBuy : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Each if/else pair is its own statement, so for every jno other than the matched one the else
-	/// branch still plays noMoney.
+	/// Each else belongs to the coin check inside its jno test, so noMoney plays only when the shown
+	/// jersey costs more than the coins held.
 	/// </summary>
 	public virtual void  Buy (){
 		if (jno == 2)
